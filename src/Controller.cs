@@ -143,29 +143,29 @@ namespace CyborgPad
 		{
 			Bitmap bmp = base.GetImage1(skinID);
 			string resourceID = "CyborgPad._14f77a73_1e44_4cd4_86f3_4aabd1db018a";
-			Stream GetBMPFromResourceFile;
+			Stream imageStream;
 			
 			switch (skinID)
 			{
 				case "7faf063c-ab2d-445c-90dd-e9a1588ace7f":
 					resourceID = "CyborgPad._" + skinID.Replace('-', '_');
-					GetBMPFromResourceFile = GeneralHelpers.OpenAssemblyStream(resourceID + ".p3200_main.png",
+					imageStream = GeneralHelpers.OpenAssemblyStream(resourceID + ".p3200_main.png",
 						System.Reflection.Assembly.GetExecutingAssembly());	
 				break;
 				case "2e2bd570-b641-4be2-b24d-0292a6ecb68e":
 					resourceID = "CyborgPad._" + skinID.Replace('-', '_');
-					GetBMPFromResourceFile = GeneralHelpers.OpenAssemblyStream(resourceID + ".cyb_v5Pad.png",
+					imageStream = GeneralHelpers.OpenAssemblyStream(resourceID + ".cyb_v5Pad.png",
 						System.Reflection.Assembly.GetExecutingAssembly());	
 				break;
 				default:
-					GetBMPFromResourceFile = GeneralHelpers.OpenAssemblyStream(resourceID + ".cyb_pad_PC_Xbox.png",
+					imageStream = GeneralHelpers.OpenAssemblyStream(resourceID + ".cyb_pad_PC_Xbox.png",
 						System.Reflection.Assembly.GetExecutingAssembly());
 				break;
 			}
 
 			// If the resource stream cannot be opened, the base class image is kept.
-			if (GetBMPFromResourceFile != null)
-				bmp = new Bitmap(GetBMPFromResourceFile);
+			if (imageStream != null)
+				bmp = new Bitmap(imageStream);
 
 			return bmp;
 		}
