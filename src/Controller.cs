@@ -142,18 +142,18 @@ namespace CyborgPad
 		public override Bitmap GetImage1(string skinID)
 		{
 			Bitmap bmp = base.GetImage1(skinID);
-			string resourceID = "CyborgPad._14f77a73_1e44_4cd4_86f3_4aabd1db018a";
+			string resourceID = Namespace + "." + defaultSkinID;
 			Stream imageStream;
 			
 			switch (skinID)
 			{
 				case "7faf063c-ab2d-445c-90dd-e9a1588ace7f":
-					resourceID = "CyborgPad._" + skinID.Replace('-', '_');
+					resourceID = Namespace + "._" + skinID.Replace('-', '_');
 					imageStream = GeneralHelpers.OpenAssemblyStream(resourceID + ".p3200_main.png",
 						System.Reflection.Assembly.GetExecutingAssembly());	
 				break;
 				case "2e2bd570-b641-4be2-b24d-0292a6ecb68e":
-					resourceID = "CyborgPad._" + skinID.Replace('-', '_');
+					resourceID = Namespace + "._" + skinID.Replace('-', '_');
 					imageStream = GeneralHelpers.OpenAssemblyStream(resourceID + ".cyb_v5Pad.png",
 						System.Reflection.Assembly.GetExecutingAssembly());	
 				break;
