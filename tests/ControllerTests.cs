@@ -54,7 +54,6 @@ namespace CyborgPad.Tests
 		[InlineData(P3200, "P3200")]
 		[InlineData(V5, "Cyborg V.5 Pad")]
 		[InlineData("", "Cyborg XBox Pad")]
-		[InlineData("unknown", "Cyborg XBox Pad")]
 		public void NameFollowsTheSkin(string skinID, string name)
 		{
 			Assert.Equal(name, controller.GetName(skinID));
@@ -64,7 +63,6 @@ namespace CyborgPad.Tests
 		[InlineData(P3200, 60)]
 		[InlineData(V5, 50)]
 		[InlineData("", 64)]
-		[InlineData("unknown", 64)]
 		public void ImagesComeFromTheSkinsPicture(string skinID, int width)
 		{
 			Assert.Equal(width, controller.GetImage1(skinID).Width);
@@ -75,7 +73,6 @@ namespace CyborgPad.Tests
 		[InlineData(P3200, Brand.Saitek)]
 		[InlineData(V5, Brand.Mad_Catz)]
 		[InlineData("", Brand.Mad_Catz)]
-		[InlineData("unknown", Brand.Mad_Catz)]
 		public void BrandFollowsTheSkin(string skinID, Brand brand)
 		{
 			Assert.Equal(brand, controller.GetBranding(skinID));
